@@ -26,7 +26,7 @@ namespace Zalvotia.Ics.CuringRoom.Web.Pages.CuringRoom.Clients.CuringRoomClient.
         /// <summary>
         /// Drop-down options are read from a property named AlertSettingList on the page model.
         /// </summary>
-        [SelectItems(nameof(AlertSettingList))]
+        [SelectItems(nameof(CuringRoomClientPageModel.AlertSettingList))]
         [Display(Name = "CuringRoomClienAlertId")] 
         public Guid AlertId { get; set; }
 

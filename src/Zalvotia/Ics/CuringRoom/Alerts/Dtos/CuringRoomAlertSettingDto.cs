@@ -1,0 +1,9 @@
+using System;
+using Volo.Abp.Application.Dtos;
+
+namespace Zalvotia.Ics.CuringRoom.Alerts.Dtos;
+
+public class CuringRoomAlertSettingDto : EntityDto<Guid>
+{
+    public string Name { get; set; }
+}

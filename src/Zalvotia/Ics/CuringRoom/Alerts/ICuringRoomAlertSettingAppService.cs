@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Zalvotia.Ics.CuringRoom.Alerts.Dtos;
+
+namespace Zalvotia.Ics.CuringRoom.Alerts;
+
+public interface ICuringRoomAlertSettingAppService
+{
+    Task<List<CuringRoomAlertSettingDto>> GetAllListAsync();
+}

@@ -1,0 +1,10 @@
+using System;
+using Volo.Abp.Application.Dtos;
+
+namespace Zalvotia.Ics.CuringRoom.Clients.Dtos;
+
+public class CuringRoomClientSimulateDto : EntityDto<Guid>
+{
+    public string Name { get; set; }
+    public string DeviceNo { get; set; }
+}

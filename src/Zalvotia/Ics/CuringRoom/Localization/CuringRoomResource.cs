@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.CuringRoom.Localization;
+
+public class CuringRoomResource;
