@@ -1,12 +1,6 @@
-// Stand-ins for the ABP framework packages that NuGet does not serve here (Volo.Abp.AspNetCore.Mvc,
-// .AspNetCore.Mvc.UI.Theme.Shared, .AutoMapper, .Localization, .UI.Navigation, .VirtualFileSystem,
-// .Ddd.Application.Contracts): only the members this module calls, handing on to ASP.NET Core and AutoMapper.
-using System;
-using System.Collections.Generic;
-using System.Linq;
+// Stand-ins for the ABP packages not served here: the members this module calls, on ASP.NET Core and AutoMapper.
 using System.Reflection;
 using System.Text.Json;
-using System.Threading.Tasks;
 using AutoMapper;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.ApplicationParts;
@@ -157,7 +151,6 @@ namespace Volo.Abp.VirtualFileSystem
 
 namespace Volo.Abp.Localization
 {
-    /// <summary>One dictionary of texts from every embedded "*.json" ({"texts": {...}}) of the file sets' assemblies.</summary>
     public class JsonStringLocalizerFactory(IOptions<AbpVirtualFileSystemOptions> options) : IStringLocalizerFactory, IStringLocalizer
     {
         private readonly Lazy<Dictionary<string, string>> _texts = new(() => options.Value.FileSets

@@ -1,6 +1,4 @@
-// Stand-ins for the maker's other modules and for Bangle.Abp.TagHelperPlus, which are not served here:
-// empty modules, the group selector attribute the client form names, and the theme (Themes/Home/Layout.cshtml).
-using System;
+// Stand-ins for the maker's other modules and Bangle.Abp.TagHelperPlus, not served here.
 using Volo.Abp.Modularity;
 
 namespace Zalvotia.Ics.MessageNumber.Web
@@ -35,12 +33,9 @@ namespace Zalvotia.Ics.AlarmClose
 
 namespace Zalvotia.Ics.MessageCenter.Web.EasySelectors
 {
-    /// <summary>Marks a message group id field; the form shows it as a plain input.</summary>
     public class MessageGroupEasySelectorAttribute : Attribute
     {
-        public MessageGroupEasySelectorAttribute(
-            string searchUrl, string getUrl, string keyName, string textName, string valueName, string itemsName,
-            string localizationResourceName, string filterName, int pageSize, bool allowClear, bool multiple)
+        public MessageGroupEasySelectorAttribute(params object[] settings)
         {
         }
     }

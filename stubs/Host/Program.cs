@@ -1,5 +1,4 @@
-// Stand-in for the host program that loads this module: the ABP application, the SQLite schema and a cookie
-// sign-in at /Account/Login that takes any non-empty user name.
+// Stand-in for the host program: the ABP application, the SQLite schema and a sign-in taking any user name.
 using System.Security.Claims;
 using Microsoft.AspNetCore.Authentication;
 using Microsoft.AspNetCore.Authentication.Cookies;
@@ -24,15 +23,15 @@ using (var scope = app.Services.CreateScope())
 app.UseAuthentication();
 app.UseAuthorization();
 app.MapGet("/Account/Login", () => Results.Content(
-    "<form method=\"post\"><label>User name <input name=\"userName\"></label> <button>Sign in</button></form>", "text/html"));
+    "<form method=\"post\">User name <input name=\"userName\" required> <button>Sign in</button></form>", "text/html"));
 app.MapPost("/Account/Login", async (HttpContext context, string returnUrl = "/CuringRoom") =>
 {
     var userName = context.Request.Form["userName"].ToString();
     if (userName == "")
     {
-        return Results.Redirect(context.Request.Path + context.Request.QueryString);
+        return Results.Redirect("/Account/Login");
     }
-    await context.SignInAsync(new ClaimsPrincipal(new ClaimsIdentity([new Claim(ClaimTypes.Name, userName)], CookieAuthenticationDefaults.AuthenticationScheme)));
+    await context.SignInAsync(new ClaimsPrincipal(new ClaimsIdentity([new Claim(ClaimTypes.Name, userName)], "Cookies")));
     return Results.LocalRedirect(returnUrl);
 });
 app.MapRazorPages();

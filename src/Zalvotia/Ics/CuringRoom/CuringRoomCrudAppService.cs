@@ -1,5 +1,3 @@
-using System;
-using System.Threading.Tasks;
 using AutoMapper;
 using Zalvotia.Ics.CuringRoom.EntityFrameworkCore;
 

@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using System.Threading.Tasks;
 using Zalvotia.Ics.CuringRoom.Alerts.Dtos;
 
 namespace Zalvotia.Ics.CuringRoom.Alerts;

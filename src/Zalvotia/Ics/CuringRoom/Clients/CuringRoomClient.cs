@@ -1,5 +1,3 @@
-using System;
-
 namespace Zalvotia.Ics.CuringRoom.Clients;
 
 public class CuringRoomClient

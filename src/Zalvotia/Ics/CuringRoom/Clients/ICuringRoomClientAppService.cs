@@ -1,6 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Threading.Tasks;
 using Zalvotia.Ics.CuringRoom.Clients.Dtos;
 
 namespace Zalvotia.Ics.CuringRoom.Clients;

@@ -1,8 +1,5 @@
-using System;
-
 namespace Zalvotia.Ics.CuringRoom.Records;
 
-/// <summary>One reading of a sensor node, written by the devices' gateway; this module only reads it.</summary>
 public class CuringRoomRecord
 {
     public long Id { get; set; }

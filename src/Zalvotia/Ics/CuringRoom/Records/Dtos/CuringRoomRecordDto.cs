@@ -1,5 +1,3 @@
-using System;
-
 namespace Zalvotia.Ics.CuringRoom.Records.Dtos;
 
 public class CuringRoomRecordDto

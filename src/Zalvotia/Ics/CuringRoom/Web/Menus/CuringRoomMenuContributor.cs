@@ -1,4 +1,3 @@
-using System.Threading.Tasks;
 using Volo.Abp.UI.Navigation;
 using Zalvotia.Ics.CuringRoom.Localization;
 
@@ -6,7 +5,6 @@ namespace Zalvotia.Ics.CuringRoom.Web.Menus;
 
 public class CuringRoomMenuContributor : IMenuContributor
 {
-    /// <summary>Page folders under /CuringRoom; each is also the name of its menu text "Menu:{page}".</summary>
     protected virtual string[] Pages =>
         ["Home", "Clients/CuringRoomClient", "Clients/CuringRoomClientSimulate", "Records/CuringRoomCurrent", "Records/CuringRoomRecord"];
 
