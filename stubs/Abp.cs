@@ -127,6 +127,9 @@ namespace Volo.Abp.AutoMapper
                 return configuration.CreateMapper();
             });
         }
+
+        public override void OnApplicationInitialization(ApplicationInitializationContext context) =>
+            context.ServiceProvider.GetRequiredService<IMapper>();
     }
 
     public static class AbpAutoMapperServiceCollectionExtensions
